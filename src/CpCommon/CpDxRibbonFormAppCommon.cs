@@ -154,6 +154,8 @@ namespace CpCommon
         protected void OnLoadInitialize()
         {
             CpApplicationImpl = new CpTesterPlatform.CpCommon.CptApplication(this);
+            FormClosing += CpApplicationImpl.OnApplicationClosing;
+            log4net.Config.BasicConfigurator.Configure(this);
 
             ApplicationName = System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
         }
