@@ -60,9 +60,17 @@ namespace CpCommon.Tests
 
         public void Dispose()
         {
-            var root = ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository(typeof(CpDxRibbonFormAppCommon).Assembly)).Root;
-            root.RemoveAppender(_form);
+            RemoveFromLog4net(_form);
             _form.Dispose();
+        }
+
+        /// <summary>
+        /// Takes an appender off the root logger without closing it, so later tests do not see it.
+        /// </summary>
+        internal static void RemoveFromLog4net(log4net.Appender.IAppender appender)
+        {
+            var repository = (log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository(typeof(CpDxRibbonFormAppCommon).Assembly);
+            repository.Root.RemoveAppender(appender);
         }
 
         static void PumpUntil(Func<bool> done)
@@ -112,7 +120,7 @@ namespace CpCommon.Tests
 
             Assert.Equal(2, form.Received.Count);
             Assert.IsType<MyEvent>(form.Received[1]);
-            ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository(typeof(CpDxRibbonFormAppCommon).Assembly)).Root.RemoveAppender(form);
+            RemoveFromLog4net(form);
         }
 
         [Fact]

@@ -34,7 +34,7 @@ namespace CpCommon.Tests
             {
                 UtilTextMessageEdits.UEventOutput = null;
                 UtilTextMessageEdits.PrintLogLevel = CpDefineEnumDebugPrintLogLevel.DEBUG;
-                ((log4net.Repository.Hierarchy.Hierarchy)log4net.LogManager.GetRepository(typeof(UtilTextMessageEdits).Assembly)).Root.RemoveAppender(memory);
+                ApplicationFormTests.RemoveFromLog4net(memory);
             }
         }
 
