@@ -45,7 +45,7 @@ namespace CpTesterPlatform.CpCommon
                 // name, e.g. "A;B;C".
                 string[] strSplitStr = strCnfRaw.Split(';');
 
-				System.Diagnostics.Debug.Assert(strSplitStr.Length != System.Enum.GetValues(typeof(UiCpDefineEnumAdtCols)).Length);
+				System.Diagnostics.Debug.Assert(strSplitStr.Length == System.Enum.GetValues(typeof(UiCpDefineEnumAdtCols)).Length);
 
                 AdtMslUnit      = new CpAdtMslUnit(strSplitStr[0]);
                 AdtBpAddress    = new CpAdtBackPlaneAddress(strSplitStr[1]);

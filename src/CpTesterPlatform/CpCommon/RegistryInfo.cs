@@ -22,10 +22,11 @@ namespace CpTesterPlatform.CpCommon
         public static void InitRegInfo()
         {
             RegistryKey rgCurrentUser = Registry.CurrentUser;
-            RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
             // Opening CPTester first makes sure the key exists, because DeleteSubKeyTree throws if
             // the subkey is missing.
             RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
+            rgCPTester.Close();
             rgSoftware.DeleteSubKeyTree(REGISTRY_PATH);
         }
         /// <summary>
@@ -56,10 +57,10 @@ namespace CpTesterPlatform.CpCommon
         public static string GetTrendViewStationInfo(int nStationIdx, string strVariant, string strViewerName)
         {
             RegistryKey rgCurrentUser = Registry.CurrentUser;
-            RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
-            RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
-            RegistryKey rgGraphKey = GetRegistryKey(rgCPTester, REG_TRENDVIEW);
-            RegistryKey rgVariant = GetRegistryKey(rgGraphKey, strVariant);
+            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
+            using RegistryKey rgGraphKey = GetRegistryKey(rgCPTester, REG_TRENDVIEW);
+            using RegistryKey rgVariant = GetRegistryKey(rgGraphKey, strVariant);
 
             // The value name joins the station index and viewer name with a colon, e.g. station 2
             // and viewer "Graph" give "2:Graph".
@@ -70,9 +71,10 @@ namespace CpTesterPlatform.CpCommon
         public static void SetTrendViewStationInfo(int nStationIdx, string strVariant, string strViewerName, string strValue)
         {
             RegistryKey rgCurrentUser = Registry.CurrentUser;
-            RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
-            RegistryKey rgCPTester = GetRegistryKey(GetRegistryKey(rgSoftware, REGISTRY_PATH), REG_TRENDVIEW);
-            RegistryKey rgVariant = GetRegistryKey(rgCPTester, strVariant);
+            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgPath = GetRegistryKey(rgSoftware, REGISTRY_PATH);
+            using RegistryKey rgCPTester = GetRegistryKey(rgPath, REG_TRENDVIEW);
+            using RegistryKey rgVariant = GetRegistryKey(rgCPTester, strVariant);
             // Uses the same "index:viewer" value name that GetTrendViewStationInfo reads.
             SetRegistryExString(rgVariant, nStationIdx.ToString()+":"+strViewerName, strValue);
         }
@@ -84,9 +86,9 @@ namespace CpTesterPlatform.CpCommon
         public static RegistryKey GetLayoutInfoStation(int nStationIdx)
         {
             RegistryKey rgCurrentUser = Registry.CurrentUser;
-            RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
-            RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
-            RegistryKey rgLayoutKey = GetRegistryKey(rgCPTester, REG_LAYOUT);
+            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
+            using RegistryKey rgLayoutKey = GetRegistryKey(rgCPTester, REG_LAYOUT);
             RegistryKey rgStationKey = GetRegistryKey(rgLayoutKey, $"{REG_LAYOUT_STATION}{nStationIdx.ToString()}");
 
             return rgStationKey;
@@ -97,9 +99,9 @@ namespace CpTesterPlatform.CpCommon
         public static RegistryKey GetLayoutInfoMaindoc()
         {
             RegistryKey rgCurrentUser = Registry.CurrentUser;
-            RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
-            RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
-            RegistryKey rgLayoutKey = GetRegistryKey(rgCPTester, REG_LAYOUT);
+            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
+            using RegistryKey rgLayoutKey = GetRegistryKey(rgCPTester, REG_LAYOUT);
             RegistryKey rgStationKey = GetRegistryKey(rgLayoutKey, REG_LAYOUT_Maindoc);
 
             return rgStationKey;
