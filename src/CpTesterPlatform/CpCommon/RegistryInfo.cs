@@ -72,9 +72,9 @@ namespace CpTesterPlatform.CpCommon
         {
             RegistryKey rgCurrentUser = Registry.CurrentUser;
             using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
-            using RegistryKey rgPath = GetRegistryKey(rgSoftware, REGISTRY_PATH);
-            using RegistryKey rgCPTester = GetRegistryKey(rgPath, REG_TRENDVIEW);
-            using RegistryKey rgVariant = GetRegistryKey(rgCPTester, strVariant);
+            using RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
+            using RegistryKey rgGraphKey = GetRegistryKey(rgCPTester, REG_TRENDVIEW);
+            using RegistryKey rgVariant = GetRegistryKey(rgGraphKey, strVariant);
             // Uses the same "index:viewer" value name that GetTrendViewStationInfo reads.
             SetRegistryExString(rgVariant, nStationIdx.ToString()+":"+strViewerName, strValue);
         }
