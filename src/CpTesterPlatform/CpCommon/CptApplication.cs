@@ -99,10 +99,6 @@ namespace CpTesterPlatform.CpCommon
             logger.Info($"Creating CpApplication");
             // Loaded is published before the subscription below, so this handler does not see it.
             ApplicationSubject.OnNext(new ObservableApplicationEvent(ApplicationEventType.Loaded));
-            var e = new ApplicationEventArgs(null)
-            {
-                Application = this
-            };
 
             AddSubscription(ApplicationSubject.Subscribe(evt => OnApplicationEvent(evt)));
             // Created with the current limit; changing MaxNumLogEntries later does not resize it.
@@ -170,13 +166,11 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         private void OnApplicationEvent(IObservableEvent evt)
         {
-            var inMainThread = !TheOuterApplicationForm.InvokeRequired;
             TheOuterApplicationForm.Do(() => { ((CpDxRibbonFormAppCommon)TheOuterApplicationForm).HandleStationEvent(evt); });
         }
 
         private void OnEventTaskFinished(IObservableEvent evt)
         {
-            var inMainThread = !TheOuterApplicationForm.InvokeRequired;
             TheOuterApplicationForm.Do(() =>
             {
                 System.Console.WriteLine("Called");
