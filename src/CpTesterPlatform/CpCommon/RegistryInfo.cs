@@ -21,8 +21,7 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static void InitRegInfo()
         {
-            RegistryKey rgCurrentUser = Registry.CurrentUser;
-            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgSoftware = GetRegistryKey(Registry.CurrentUser, "SOFTWARE");
             // Opening CPTester first makes sure the key exists, because DeleteSubKeyTree throws if
             // the subkey is missing.
             RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
@@ -56,22 +55,18 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static string GetTrendViewStationInfo(int nStationIdx, string strVariant, string strViewerName)
         {
-            RegistryKey rgCurrentUser = Registry.CurrentUser;
-            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgSoftware = GetRegistryKey(Registry.CurrentUser, "SOFTWARE");
             using RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
             using RegistryKey rgGraphKey = GetRegistryKey(rgCPTester, REG_TRENDVIEW);
             using RegistryKey rgVariant = GetRegistryKey(rgGraphKey, strVariant);
 
             // The value name joins the station index and viewer name with a colon, e.g. station 2
             // and viewer "Graph" give "2:Graph".
-            string strRegValue = rgVariant.GetValue(nStationIdx.ToString() + ":" + strViewerName)?.ToString();
-
-            return strRegValue;
+            return rgVariant.GetValue(nStationIdx.ToString() + ":" + strViewerName)?.ToString();
         }
         public static void SetTrendViewStationInfo(int nStationIdx, string strVariant, string strViewerName, string strValue)
         {
-            RegistryKey rgCurrentUser = Registry.CurrentUser;
-            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgSoftware = GetRegistryKey(Registry.CurrentUser, "SOFTWARE");
             using RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
             using RegistryKey rgGraphKey = GetRegistryKey(rgCPTester, REG_TRENDVIEW);
             using RegistryKey rgVariant = GetRegistryKey(rgGraphKey, strVariant);
@@ -85,26 +80,20 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static RegistryKey GetLayoutInfoStation(int nStationIdx)
         {
-            RegistryKey rgCurrentUser = Registry.CurrentUser;
-            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgSoftware = GetRegistryKey(Registry.CurrentUser, "SOFTWARE");
             using RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
             using RegistryKey rgLayoutKey = GetRegistryKey(rgCPTester, REG_LAYOUT);
-            RegistryKey rgStationKey = GetRegistryKey(rgLayoutKey, $"{REG_LAYOUT_STATION}{nStationIdx.ToString()}");
-
-            return rgStationKey;
+            return GetRegistryKey(rgLayoutKey, $"{REG_LAYOUT_STATION}{nStationIdx.ToString()}");
         }
         /// <summary>
         /// Returns the writable key Layout\Maindoc, creating it if needed.
         /// </summary>
         public static RegistryKey GetLayoutInfoMaindoc()
         {
-            RegistryKey rgCurrentUser = Registry.CurrentUser;
-            using RegistryKey rgSoftware = GetRegistryKey(rgCurrentUser, "SOFTWARE");
+            using RegistryKey rgSoftware = GetRegistryKey(Registry.CurrentUser, "SOFTWARE");
             using RegistryKey rgCPTester = GetRegistryKey(rgSoftware, REGISTRY_PATH);
             using RegistryKey rgLayoutKey = GetRegistryKey(rgCPTester, REG_LAYOUT);
-            RegistryKey rgStationKey = GetRegistryKey(rgLayoutKey, REG_LAYOUT_Maindoc);
-
-            return rgStationKey;
+            return GetRegistryKey(rgLayoutKey, REG_LAYOUT_Maindoc);
         }
     }
 }
