@@ -30,14 +30,12 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static string GetHomePath(Dictionary<string, string> DicPath)
         {
-            string strResultPath = DEFAULT_HOME_PATH;
-
             if (DicPath != null && DicPath.ContainsKey(CpPathName.HOME_PATH_NAME) && DicPath[CpPathName.HOME_PATH_NAME] != string.Empty)
             {
                 return DicPath[CpPathName.HOME_PATH_NAME];
             }
             else
-                return strResultPath;
+                return DEFAULT_HOME_PATH;
         }
 
         /// <summary>
@@ -45,14 +43,12 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static string GetNetrokDrive(Dictionary<string, string> DicPath)
         {
-            string strResultPath = DEFAULT_DIRECTORY_NETWORK_DRIVE;
-            
             if (DicPath != null && DicPath.ContainsKey(CpPathName.NETWORK_DRIVE_PATH_NAME) && DicPath[CpPathName.NETWORK_DRIVE_PATH_NAME] != string.Empty)
             {
                 return DicPath[CpPathName.NETWORK_DRIVE_PATH_NAME];
             }
             else
-                return strResultPath;
+                return DEFAULT_DIRECTORY_NETWORK_DRIVE;
         }
         /// <summary>
         /// The fallback is built under the home path, e.g. "C:\" gives "C:\Security\"; a configured
@@ -60,16 +56,13 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static string GetSecurityPath(Dictionary<string, string> DicPath)
         {
-            string strResultPath = string.Empty;
-
             if (DicPath != null && DicPath.ContainsKey(CpPathName.SECURITY_PATH_NAME) && DicPath[CpPathName.SECURITY_PATH_NAME] != string.Empty)
             {
                 return DicPath[CpPathName.SECURITY_PATH_NAME];
             }
             else
             {
-                strResultPath = GetHomePath(DicPath) + "Security\\";
-                return strResultPath;
+                return GetHomePath(DicPath) + "Security\\";
             }
         }
         /// <summary>
@@ -77,16 +70,13 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static string GetSaveLogPath(Dictionary<string, string> DicPath)
         {
-            string strResultPath = string.Empty;
-
             if (DicPath != null && DicPath.ContainsKey(CpPathName.SAVE_LOG_PATH_NAME) && DicPath[CpPathName.SAVE_LOG_PATH_NAME] != string.Empty)
             {
                 return DicPath[CpPathName.SAVE_LOG_PATH_NAME];
             }
             else
             {
-                strResultPath = GetHomePath(DicPath) + "Logs\\";
-                return strResultPath;
+                return GetHomePath(DicPath) + "Logs\\";
             }
         }
         /// <summary>
@@ -95,16 +85,13 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static string GetSaveSystemLogPath(Dictionary<string, string> DicPath)
         {
-            string strResultPath = string.Empty;
-
             if (DicPath != null && DicPath.ContainsKey(CpPathName.SAVE_SYSTEMLOG_PATH_NAME) && DicPath[CpPathName.SAVE_SYSTEMLOG_PATH_NAME] != string.Empty)
             {
                 return DicPath[CpPathName.SAVE_SYSTEMLOG_PATH_NAME];
             }
             else
             {
-                strResultPath = DEFAULT_DIRECTORY_NETWORK_DRIVE + "Logs\\";
-                return strResultPath;
+                return DEFAULT_DIRECTORY_NETWORK_DRIVE + "Logs\\";
             }
         }
         /// <summary>
@@ -112,16 +99,13 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static string GetTestlistPath(Dictionary<string, string> DicPath)
         {
-            string strResultPath = string.Empty;
-
             if (DicPath != null && DicPath.ContainsKey(CpPathName.TESTLIST_PATH_NAME) && DicPath[CpPathName.TESTLIST_PATH_NAME] != string.Empty)
             {
                 return DicPath[CpPathName.TESTLIST_PATH_NAME];
             }
             else
             {
-                strResultPath = GetHomePath(DicPath) + "Testlist\\";
-                return strResultPath;
+                return GetHomePath(DicPath) + "Testlist\\";
             }
         }
         /// <summary>
@@ -129,16 +113,13 @@ namespace CpTesterPlatform.CpCommon
         /// </summary>
         public static string GetCnfPath(Dictionary<string, string> DicPath)
         {
-            string strResultPath = string.Empty;
-
             if (DicPath != null && DicPath.ContainsKey(CpPathName.CNF_PATH_NAME) && DicPath[CpPathName.CNF_PATH_NAME] != string.Empty)
             {
                 return DicPath[CpPathName.CNF_PATH_NAME];
             }
             else
             {
-                strResultPath = DEFAULT_DIRECTORY_NETWORK_DRIVE + "Cnf\\";
-                return strResultPath;
+                return DEFAULT_DIRECTORY_NETWORK_DRIVE + "Cnf\\";
             }
         }
         /// <summary>
