@@ -54,20 +54,16 @@ namespace CpTesterPlatform.CpCommon
                 switch (eArrayType)
                 {
                     case CpStdFuncArrayType.CpStdFunc_ArrayType_char:
-                        string[] tstring = new string[nArraySize];
-                        ArrayObject.AddRange(tstring);
+                        ArrayObject.AddRange(new string[nArraySize]);
                         break;
                     case CpStdFuncArrayType.CpStdFunc_ArrayType_double:
-                        double[] tdouble = new double[nArraySize];
-                        ArrayObject.AddRange(tdouble);
+                        ArrayObject.AddRange(new double[nArraySize]);
                         break;
                     case CpStdFuncArrayType.CpStdFunc_ArrayType_int:
-                        int[] tint = new int[nArraySize];
-                        ArrayObject.AddRange(tint);
+                        ArrayObject.AddRange(new int[nArraySize]);
                         break;
                     case CpStdFuncArrayType.CpStdFunc_ArrayType_byte:
-                        byte[] tbyte = new byte[nArraySize];
-                        ArrayObject.AddRange(tbyte);
+                        ArrayObject.AddRange(new byte[nArraySize]);
                         break;
                     // The assert fires only in debug builds. In release builds the list stays
                     // empty.
