@@ -46,19 +46,19 @@ namespace CpCommon.ExtensionMethods
         /// </summary>
         public static string SaveLayout(this Control control)
         {
-            var aq =
+            var visibleControls =
                 (from c in control.CollectChildren(includeParent: true)
                  where c.Visible
                  select c).ToArray();
 
-            var aq2 =
-                from c in aq
+            var controlsWithPaths =
+                from c in visibleControls
                 let path = c.GetHierarchicalName(true, "/")
                 select new { w = c, path = path };
 
-            var aq3 =
-                from a in aq2
-                let q = a.w.GetHierarchicalControlNames().All(n => n.NonNullAny())
+            var layoutLines =
+                from a in controlsWithPaths
+                let allNamed = a.w.GetHierarchicalControlNames().All(n => n.NonNullAny())
                 let line = String.Format("<Layout>\t{0}\t{1}\t{2}\t{3}\t{4}\t{5}",
                     a.path,
                     a.w.Location,
@@ -66,11 +66,9 @@ namespace CpCommon.ExtensionMethods
                     a.w.Visible,
                     a.w.GetType(),
                     a.w.Name)
-                select new { Valid = q, WindowInfo = line };
+                select new { Valid = allNamed, WindowInfo = line };
 
-            var layouts = string.Join("\r\n", aq3.Where(q => q.Valid).Select(q => q.WindowInfo));
-
-            return layouts;
+            return string.Join("\r\n", layoutLines.Where(q => q.Valid).Select(q => q.WindowInfo));
         }
 
         public static void SaveLayout(this Control control, string layoutFilePath)
@@ -128,10 +126,9 @@ namespace CpCommon.ExtensionMethods
             // braces, letters and '=', so "{X=10,Y=-5}" becomes "10,-5" and then Point(10,-5). A
             // malformed line throws, but only during ForEach, after earlier lines have already
             // been applied.
-            var aq =
-                from l in lines
-                where l.StartsWith("<Layout>")
-                let line = l
+            var layouts =
+                from line in lines
+                where line.StartsWith("<Layout>")
                 let tokens = line.Split('\t')
                 let aline =
                     from a in new[] { new { line, tokens = tokens } }
@@ -147,7 +144,7 @@ namespace CpCommon.ExtensionMethods
                     select new { path, location, size, visible, type, name }
                 select aline.First();
 
-            aq.ForEach(i =>
+            layouts.ForEach(i =>
                 {
                     // Controls that are not found are skipped.
                     var w = FindControl(control, i.path);
