@@ -27,8 +27,7 @@ namespace CpTesterPlatform.CpCommon
         {
             try
             {
-                // Passes when logLevel <= PrintLogLevel.
-                if (!(PrintLogLevel < logLevel))
+                if (logLevel <= PrintLogLevel)
                 {
 
                     Console.ForegroundColor = csColor;
