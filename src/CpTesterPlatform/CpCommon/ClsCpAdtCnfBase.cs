@@ -47,9 +47,9 @@ namespace CpTesterPlatform.CpCommon
 
 				System.Diagnostics.Debug.Assert(strSplitStr.Length == System.Enum.GetValues(typeof(UiCpDefineEnumAdtCols)).Length);
 
-                AdtMslUnit      = new CpAdtMslUnit(strSplitStr[0]);
-                AdtBpAddress    = new CpAdtBackPlaneAddress(strSplitStr[1]);
-                AdtPinName      = new CpAdtPinName(strSplitStr[2]);
+                AdtMslUnit      = new CpAdtMslUnit(strSplitStr[(int)UiCpDefineEnumAdtCols.MSL_UNIT]);
+                AdtBpAddress    = new CpAdtBackPlaneAddress(strSplitStr[(int)UiCpDefineEnumAdtCols.BP_ADRS]);
+                AdtPinName      = new CpAdtPinName(strSplitStr[(int)UiCpDefineEnumAdtCols.PIN_NAME]);
 
                
             }
